@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class gamemaster : MonoBehaviour
 {
+    static public int currentScore;
+    static public int currentLife;
+    static public bool shootReady;
+
     /// <summary>
     /// Static fields reset once per class load, not per scene reload.
     /// </summary>
