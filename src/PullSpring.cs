@@ -25,7 +25,7 @@ public class PullSpring : MonoBehaviour
         {
             // Spawns a copy of ballBody at shotPos and pushes it along shotPos.forward with
             // shotForce, 5000 by default.
-            clone = Instantiate(ballBody, shotPos.position, shotPos.rotation) as Rigidbody;
+            clone = Instantiate(ballBody, shotPos.position, shotPos.rotation);
             clone.AddForce(shotPos.forward * shotForce);
             gamemaster.shootReady = false;
             GetComponent<AudioSource>().Play();
@@ -46,7 +46,7 @@ public class PullSpring : MonoBehaviour
 
 		if (gamemaster.shootReady == true)
 		{
-			power = Instantiate(ballBody, shotPos.position, shotPos.rotation) as Rigidbody;
+			power = Instantiate(ballBody, shotPos.position, shotPos.rotation);
 			power.AddForce(shotPos.forward * shotForce);
 			gamemaster.shootReady = false;
 			GetComponent<AudioSource>().Play();
@@ -62,7 +62,7 @@ public class PullSpring : MonoBehaviour
 			BallClone = GameObject.Find("ball(Clone)");
 			Destroy(BallClone);
 
-			Rigidbody power = Instantiate(ballBody, shotPos.position, shotPos.rotation) as Rigidbody;
+			Rigidbody power = Instantiate(ballBody, shotPos.position, shotPos.rotation);
 			power.AddForce(shotPos.forward * shotForce);
 			gamemaster.shootReady = false;
 			GetComponent<AudioSource>().Play();
