@@ -42,12 +42,12 @@ public class PullSpring : MonoBehaviour
 	/// </summary>
 	public virtual void launch()
 	{
-        Rigidbody power;
+        Rigidbody clone;
 
 		if (gamemaster.shootReady == true)
 		{
-			power = Instantiate(ballBody, shotPos.position, shotPos.rotation);
-			power.AddForce(shotPos.forward * shotForce);
+			clone = Instantiate(ballBody, shotPos.position, shotPos.rotation);
+			clone.AddForce(shotPos.forward * shotForce);
 			gamemaster.shootReady = false;
 			GetComponent<AudioSource>().Play();
 		}
@@ -62,8 +62,8 @@ public class PullSpring : MonoBehaviour
 			BallClone = GameObject.Find("ball(Clone)");
 			Destroy(BallClone);
 
-			Rigidbody power = Instantiate(ballBody, shotPos.position, shotPos.rotation);
-			power.AddForce(shotPos.forward * shotForce);
+			Rigidbody clone = Instantiate(ballBody, shotPos.position, shotPos.rotation);
+			clone.AddForce(shotPos.forward * shotForce);
 			gamemaster.shootReady = false;
 			GetComponent<AudioSource>().Play();
 		}
